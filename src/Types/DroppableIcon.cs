@@ -19,12 +19,12 @@ namespace DownloadGuide.Contracts.Types
         {
             if (ReferenceEquals(null, obj)) return false;
             if (ReferenceEquals(this, obj)) return true;
-            // Derived from the base hash, so objects that are equal here always share a hash code.
             return obj is DroppableIcon && Equals((DroppableIcon)obj);
         }
 
         public override int GetHashCode()
         {
+            // Derived from the base hash, so equal DroppableIcons always share a hash code.
             unchecked
             {
                 // GoToUrl is folded in last, e.g. base 5 with a null url gives 5*397^0 = 1985.
